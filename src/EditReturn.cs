@@ -1,0 +1,9 @@
+using System.Web;
+
+namespace DeleteUpdateItemsDb.Models
+{
+    public class EditReturn
+    {
+        public int Id { get; set; }
+    }
+}
