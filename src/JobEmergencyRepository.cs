@@ -113,7 +113,7 @@ namespace DeleteUpdateItemsDb.Models
             entry.Employer = employers;
             entry.PublicationDate = System.DateTime.Now;
 
-            db.Entry(entry).State = System.Data.EntityState.Modified;
+            db.Entry(entry).State = System.Data.Entity.EntityState.Modified;
             db.SaveChanges();
             return entry;
 
