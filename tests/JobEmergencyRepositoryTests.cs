@@ -8,7 +8,7 @@ namespace DeleteUpdateItemsDb.Tests
     {
         public JobEmergencyRepositoryTests()
         {
-            Database.Fresh();
+            Helpers.FreshDatabase();
         }
 
         [Fact]

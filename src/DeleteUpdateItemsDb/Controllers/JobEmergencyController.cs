@@ -31,6 +31,7 @@ namespace DeleteUpdateItemsDb.Controllers
         [Authorize]
         public ActionResult ListMyLastPosts()
         {
+            _repository.UserName = User.Identity.Name;
             var model = _repository.ListMyLastPosts();
             return View(model);
         }
@@ -67,6 +68,7 @@ namespace DeleteUpdateItemsDb.Controllers
         {
             if (ModelState.IsValid)
             {
+                _repository.UserName = User.Identity.Name;
                 _repository.Create(entry);
                 return RedirectToAction("ThankYouCreate");
             }
@@ -104,6 +106,7 @@ namespace DeleteUpdateItemsDb.Controllers
             ViewBag.Category = new SelectList(NewAdd.Categories);
             if (ModelState.IsValid)
             {
+                _repository.UserName = User.Identity.Name;
                 _repository.Edit(entry);
                 return RedirectToAction("ThankYouUpdate");
             }
