@@ -84,7 +84,7 @@ namespace DeleteUpdateItemsDb.Models
             Employer employer = new Employer();
             employer = employersFakeTable.FirstOrDefault(empl => empl.CompanyName == companyName);
             intNumber = employer.Id_Emp;
-            return 2;
+            return intNumber;
         }
 
         #region CRUD
@@ -119,9 +119,10 @@ namespace DeleteUpdateItemsDb.Models
             Employer employers = employersFakeTable.FirstOrDefault(empl => empl.CompanyName == "Peperoni");
             entry.Employer = employers;
             entry.PublicationDate = System.DateTime.Now;
-            advertFakeTable.RemoveAt(0);
-            advertFakeTable.Insert(0, entry);
-            return (advertFakeTable.FirstOrDefault(adv => adv.AdvertID == 0));
+            int index = advertFakeTable.FindIndex(adv => adv.AdvertID == entry.AdvertID);
+            advertFakeTable.RemoveAt(index);
+            advertFakeTable.Insert(index, entry);
+            return (advertFakeTable.FirstOrDefault(adv => adv.AdvertID == entry.AdvertID));
 
         }
 
@@ -144,7 +145,7 @@ namespace DeleteUpdateItemsDb.Models
         public Advert Delete(int id=0)
         {
 
-            Advert advert = advertFakeTable.FirstOrDefault(adv => adv.AdvertID == 1);
+            Advert advert = advertFakeTable.FirstOrDefault(adv => adv.AdvertID == id);
             return advert;
         }
 
@@ -155,12 +156,12 @@ namespace DeleteUpdateItemsDb.Models
         public bool DeleteConfirmed(int id)
         {
             
-            Advert Advert1 = advertFakeTable.FirstOrDefault(adv => adv.AdvertID == 1);
+            Advert Advert1 = advertFakeTable.FirstOrDefault(adv => adv.AdvertID == id);
             if (Advert1 == null)
                 return false;
             else
             {
-            advertFakeTable.RemoveAt(id);
+            advertFakeTable.Remove(Advert1);
             return true;
             }
 
