@@ -11,7 +11,7 @@ namespace DeleteUpdateItemsDb.Models
     /// <summary>
     /// This class contents all the needed methods for the JobEmergencyRepositry Model 
     /// </summary>
-    public class JobEmergencyRepository:IJobEmergencyRepository
+    public class JobEmergencyRepository:IJobEmergencyRepository, IDisposable
     {
 
         private MiniProjectZalvaNixEntities db = new MiniProjectZalvaNixEntities();
@@ -104,12 +104,15 @@ namespace DeleteUpdateItemsDb.Models
 
         /// <summary>
         /// Saves the new edition for a job vacancy. Prepares derived variables from the edition that have been made. 
+        /// Returns null if the advert is not the logged company's.
         /// </summary>
         /// <param name="entry"></param>
         public Advert Edit(Advert entry)
         {
             //Establishes a relation between the employer enterprise's and the advert's key
             Employer employers = db.Employers.FirstOrDefault(empl => empl.CompanyName == this.UserName);
+            if (!db.Adverts.Any(adv => adv.AdvertID == entry.AdvertID && adv.Employer.CompanyName == this.UserName))
+                return null;
             entry.Employer = employers;
             entry.PublicationDate = System.DateTime.Now;
 
@@ -145,13 +148,13 @@ namespace DeleteUpdateItemsDb.Models
         }
 
         /// <summary>
-        /// Gets the entry instance and removes it. Returns false if the entry is not found.
+        /// Gets the entry instance and removes it. Returns false if the entry is not found or is not the logged company's.
         /// </summary>
         /// <param name="id"></param>
         public bool DeleteConfirmed(int id)
         {
             Advert advert = db.Adverts.Find(id);
-            if (advert == null)
+            if (advert == null || advert.Id_Emp != this.GetEmpId(this.UserName))
                 return false;
             else
             {
@@ -159,6 +162,14 @@ namespace DeleteUpdateItemsDb.Models
             db.SaveChanges();
             return true;
             }
+        }
+
+        /// <summary>
+        /// Disposes the database context
+        /// </summary>
+        public void Dispose()
+        {
+            db.Dispose();
         }
   
     }

@@ -70,6 +70,8 @@ namespace DeleteUpdateItemsDb.Tests
             Advert advert = Assert.IsAssignableFrom<Advert>(form.Model);
             Assert.Equal(3, advert.AdvertID);
             var edited = new Advert { AdvertID = 3, Id_Emp = 1, Message = "Head chef wanted", WorkingDate = advert.WorkingDate, Category = "Chef Jobs", Location = "Cork" };
+            Assert.IsType<HttpNotFoundResult>(Helpers.LoggedIn(new JobEmergencyController(), "Brightwave").Edit(edited));
+            Assert.Equal("Pizza chefs wanted", Stored(3).Message);
             var result = Assert.IsType<RedirectToRouteResult>(Peperoni().Edit(edited));
             Assert.Equal("ThankYouUpdate", result.RouteValues["action"]);
             Assert.Equal("Head chef wanted", Stored(3).Message);
@@ -80,7 +82,10 @@ namespace DeleteUpdateItemsDb.Tests
         {
             var form = Assert.IsType<ViewResult>(Peperoni().Delete(3));
             Assert.Equal(3, Assert.IsAssignableFrom<Advert>(form.Model).AdvertID);
-            var result = Assert.IsType<RedirectToRouteResult>(Peperoni().DeleteConfirmed(3));
+            var result = Assert.IsType<RedirectToRouteResult>(Helpers.LoggedIn(new JobEmergencyController(), "Brightwave").DeleteConfirmed(3));
+            Assert.Equal("ListMyLastPosts", result.RouteValues["action"]);
+            Assert.NotNull(Stored(3));
+            result = Assert.IsType<RedirectToRouteResult>(Peperoni().DeleteConfirmed(3));
             Assert.Equal("ThankYouDelete", result.RouteValues["action"]);
             Assert.Null(Stored(3));
             result = Assert.IsType<RedirectToRouteResult>(Peperoni().DeleteConfirmed(3));

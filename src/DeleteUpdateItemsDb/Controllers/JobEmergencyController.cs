@@ -107,7 +107,10 @@ namespace DeleteUpdateItemsDb.Controllers
             if (ModelState.IsValid)
             {
                 _repository.UserName = User.Identity.Name;
-                _repository.Edit(entry);
+                if (_repository.Edit(entry) == null)
+                {
+                    return HttpNotFound();
+                }
                 return RedirectToAction("ThankYouUpdate");
             }
             // On invalid input the view is rendered without a model and ViewBag.Category is
@@ -140,6 +143,7 @@ namespace DeleteUpdateItemsDb.Controllers
         public ActionResult DeleteConfirmed(int id)
         {
             // A false result sends the user back to their list rather than a not-found page.
+            _repository.UserName = User.Identity.Name;
             bool _result = _repository.DeleteConfirmed(id);
             if (_result)
             {
@@ -155,12 +159,13 @@ namespace DeleteUpdateItemsDb.Controllers
 
 
         /// <summary>
-        /// Only the context created in this controller is disposed here; the repository is left as
-        /// it is.
+        /// Disposes the context created in this controller, and the repository when it holds one.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             db.Dispose();
+            if (_repository is System.IDisposable)
+                ((System.IDisposable)_repository).Dispose();
             base.Dispose(disposing);
         }
 
