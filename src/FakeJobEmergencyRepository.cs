@@ -116,8 +116,8 @@ namespace DeleteUpdateItemsDb.Models
         public Advert Edit(Advert entry)
         {
             //Establishes a relation between the employer enterprise's and the advert's key
-            Employer employers = employersFakeTable.FirstOrDefault(empl => empl.CompanyName == "Peperoni");
-            entry.Employer = employers;
+            Employer employer = employersFakeTable.FirstOrDefault(empl => empl.CompanyName == "Peperoni");
+            entry.Employer = employer;
             entry.PublicationDate = System.DateTime.Now;
             int index = advertFakeTable.FindIndex(adv => adv.AdvertID == entry.AdvertID);
             advertFakeTable.RemoveAt(index);
@@ -156,12 +156,12 @@ namespace DeleteUpdateItemsDb.Models
         public bool DeleteConfirmed(int id)
         {
             
-            Advert Advert1 = advertFakeTable.FirstOrDefault(adv => adv.AdvertID == id);
-            if (Advert1 == null)
+            Advert advert = advertFakeTable.FirstOrDefault(adv => adv.AdvertID == id);
+            if (advert == null)
                 return false;
             else
             {
-            advertFakeTable.Remove(Advert1);
+            advertFakeTable.Remove(advert);
             return true;
             }
 

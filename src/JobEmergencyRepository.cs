@@ -110,10 +110,10 @@ namespace DeleteUpdateItemsDb.Models
         public Advert Edit(Advert entry)
         {
             //Establishes a relation between the employer enterprise's and the advert's key
-            Employer employers = db.Employers.FirstOrDefault(empl => empl.CompanyName == this.UserName);
+            Employer employer = db.Employers.FirstOrDefault(empl => empl.CompanyName == this.UserName);
             if (!db.Adverts.Any(adv => adv.AdvertID == entry.AdvertID && adv.Employer.CompanyName == this.UserName))
                 return null;
-            entry.Employer = employers;
+            entry.Employer = employer;
             entry.PublicationDate = System.DateTime.Now;
 
             db.Entry(entry).State = System.Data.Entity.EntityState.Modified;
@@ -139,9 +139,9 @@ namespace DeleteUpdateItemsDb.Models
         /// <param name="entry"></param>
         public void Create(Advert entry)
         {
-            Employer employers = db.Employers.FirstOrDefault(empl => empl.CompanyName == this.UserName);
+            Employer employer = db.Employers.FirstOrDefault(empl => empl.CompanyName == this.UserName);
             entry.Id_Emp = this.GetEmpId(this.UserName);
-            entry.Employer = employers;
+            entry.Employer = employer;
             entry.PublicationDate = System.DateTime.Now;
             db.Adverts.Add(entry);
             db.SaveChanges();
