@@ -80,11 +80,8 @@ namespace DeleteUpdateItemsDb.Models
         /// <param name="companyName"></param>
         public int GetEmpId(string companyName)
         {
-            int intNumber;
-            Employer employer = new Employer();
-            employer = employersFakeTable.FirstOrDefault(empl => empl.CompanyName == companyName);
-            intNumber = employer.Id_Emp;
-            return intNumber;
+            Employer employer = employersFakeTable.FirstOrDefault(empl => empl.CompanyName == companyName);
+            return employer.Id_Emp;
         }
 
         #region CRUD

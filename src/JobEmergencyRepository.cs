@@ -73,11 +73,8 @@ namespace DeleteUpdateItemsDb.Models
         /// <param name="companyName"></param>
         public int GetEmpId(string companyName)
         {
-            int intNumber;
-            Employer employer = new Employer();
-            employer =  db.Employers.FirstOrDefault(empl => empl.CompanyName == companyName);
-            intNumber = employer.Id_Emp;
-            return intNumber;
+            Employer employer = db.Employers.FirstOrDefault(empl => empl.CompanyName == companyName);
+            return employer.Id_Emp;
         }
 
 
