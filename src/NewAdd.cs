@@ -56,7 +56,7 @@ namespace DeleteUpdateItemsDb.Models
         {
             get
             {
-                List<string> Categories = new List<string>(){
+                return new List<string>(){
                     "Business",
                     "Customer Service",
                     "Chef Jobs",
@@ -93,7 +93,6 @@ namespace DeleteUpdateItemsDb.Models
                     "Work Experience and Internship",
                     "Other"
                 };
-                return Categories;
             }
         }
 
