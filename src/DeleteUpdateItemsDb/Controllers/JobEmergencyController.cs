@@ -164,8 +164,8 @@ namespace DeleteUpdateItemsDb.Controllers
         protected override void Dispose(bool disposing)
         {
             db.Dispose();
-            if (_repository is System.IDisposable)
-                ((System.IDisposable)_repository).Dispose();
+            if (_repository is System.IDisposable disposable)
+                disposable.Dispose();
             base.Dispose(disposing);
         }
 
